@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Remote.Base.Helper;
+using Remote.CacheData.Forms;
+using Remote.CacheData.Info;
+using Remote.Comm.Handler;
+using Remote.Model;
+
+namespace Remote.Manager
+{
+    /// <summary>
+    /// The manager console: Remote.Manager.exe LOGIN PASSWORD COMMAND [EID,EID,...] logs in on the
+    /// server and opens the dialog the command names, for the given employees or all of the
+    /// manager's.
+    /// </summary>
+    public static class Program
+    {
+        private static readonly string[] Commands = { "security" };
+
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            if (args.Length < 3)
+            {
+                Console.WriteLine("用法：Remote.Manager.exe 登录名 密码 命令 [员工ID,员工ID,...]");
+                return 2;
+            }
+            if (!Commands.Contains(args[2]))
+            {
+                Console.WriteLine("未知命令：" + args[2] + "，可用命令：" + string.Join(" ", Commands));
+                return 2;
+            }
+            List<Employee> employees;
+            try
+            {
+                ManagerInfo manager = HandlerQueryM2S.Instance.Query_ManagerLogin(args[0], EncrytionHelper.SetEncryptionStr(args[1], null));
+                if (manager == null)
+                {
+                    Console.WriteLine("登录名或密码错误！");
+                    return 1;
+                }
+                manager.IPAddress = LocalIPAddress();
+                ManagerInfo.CurrentManagerInfo = manager;
+                employees = HandlerQueryM2S.Instance.Query_Manager_EmployeeList();
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.WriteLog("Method:Main|Login:" + ex.Message);
+                Console.WriteLine("无法连接服务器，请检查服务器地址和端口！");
+                return 1;
+            }
+            if (args.Length > 3)
+            {
+                string[] eids = args[3].Split(',');
+                employees = employees.FindAll(employee => eids.Contains(employee.EID.ToString()));
+            }
+            Application.EnableVisualStyles();
+            using (Form form = CreateForm(args[2], employees))
+                form.ShowDialog();
+            return 0;
+        }
+
+        /// <summary>The dialog a command opens.</summary>
+        private static Form CreateForm(string command, List<Employee> employees)
+        {
+            switch (command)
+            {
+                default:
+                    return new Form_SecurityInput();
+            }
+        }
+
+        private static string LocalIPAddress()
+        {
+            IPAddress address = Dns.GetHostAddresses(Dns.GetHostName()).FirstOrDefault(ip => ip.AddressFamily == AddressFamily.InterNetwork);
+            return address == null ? "127.0.0.1" : address.ToString();
+        }
+    }
+}
