@@ -1,8 +1,11 @@
 using System.Configuration;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Remote.Base.Helper;
 using Remote.CacheData.Info;
 using Remote.Comm.Handler;
+using Remote.Comm.Log;
 using Remote.Server;
 using Xunit;
 
@@ -21,6 +24,17 @@ namespace Remote.Manager.Tests
             Server = ServerHost.Start(int.Parse(ConfigurationManager.AppSettings["ServerPort"]));
             Server.Out = ServerOut;
             ManagerInfo.CurrentManagerInfo = null;
+            // The log helpers pick local or server mode at first use, from the manager logged in then.
+            foreach (var helper in new[] { typeof(ManagerLogHelper), typeof(EmployeeLogHelper), typeof(OperateRecordHelper) })
+                helper.GetField("_" + helper.Name + "Instace", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            // A new syscfg.db, as the start creates it.
+            File.Delete(DatabasePath);
+            Program.CreateDatabase();
+        }
+
+        protected static string DatabasePath
+        {
+            get { return Path.Combine(Application.StartupPath, "syscfg.db"); }
         }
 
         /// <summary>Logs in as the start does.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -8,6 +9,8 @@ using Remote.Base.Helper;
 using Remote.CacheData.Forms;
 using Remote.CacheData.Info;
 using Remote.Comm.Handler;
+using Remote.Comm.Log;
+using Remote.Database.SQLite.Helper;
 using Remote.Model;
 
 namespace Remote.Manager
@@ -34,6 +37,7 @@ namespace Remote.Manager
                 Console.WriteLine("未知命令：" + args[2] + "，可用命令：" + string.Join(" ", Commands));
                 return 2;
             }
+            CreateDatabase();
             List<Employee> employees;
             try
             {
@@ -58,10 +62,21 @@ namespace Remote.Manager
                 string[] eids = args[3].Split(',');
                 employees = employees.FindAll(employee => eids.Contains(employee.EID.ToString()));
             }
+            ManagerLogInfo log = new ManagerLogInfo { LoginName = ManagerInfo.CurrentManagerInfo.LoginName, IPAddress = ManagerInfo.CurrentManagerInfo.IPAddress, LoginTime = DateTime.Now };
+            ManagerLogHelper.InsertLog(log);
             Application.EnableVisualStyles();
             using (Form form = CreateForm(args[2], employees))
                 form.ShowDialog();
+            log.LogOutTime = DateTime.Now;
+            ManagerLogHelper.UpdateLogOutTime(log);
             return 0;
+        }
+
+        /// <summary>Creates syscfg.db beside the program from syscfg.sql when the file is missing.</summary>
+        public static void CreateDatabase()
+        {
+            if (!File.Exists(Application.StartupPath + @"\syscfg.db"))
+                DBHelperSQLite.Execute(File.ReadAllText(Application.StartupPath + @"\syscfg.sql"));
         }
 
         /// <summary>The dialog a command opens.</summary>

@@ -2,23 +2,16 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
-using System.Windows;
-using System.Windows.Media.Animation;
 using Remote.Base.Helper;
 using Remote.Base.Utils;
 using Remote.CacheData.Info;
 using Remote.Database.SQLite.Helper;
 using Remote.Interface;
-using Remote.SQLite.Dao;
 using Remote.Model;
 using Remote.Comm.Handler;
-using Remote.Model.Socket;
 using System.Net;
 using System.Net.Sockets;
-using Remote.Comm.Entry;
 using System.Net.NetworkInformation;
-using Remote.Comm.Helper;
-using Remote.Model.Log;
 
 namespace Remote.Comm.Log
 {
@@ -81,8 +74,8 @@ namespace Remote.Comm.Log
             OperateRecordHelper.InsertLog(employee, operateTypeCode, comments);
         }
         /// <summary>
-        /// The record is built and serialized, but the JSON is never sent or stored, so this call
-        /// leaves no trace.
+        /// Builds a record without employee and hands it on to the server, as the operate-record
+        /// helper does.
         /// </summary>
         public static void InsertManagerOpLog(string managercode, string remark)
         {
@@ -93,7 +86,7 @@ namespace Remote.Comm.Log
             model.EmployeeCode = "";
             model.Comment = remark;
 
-            string _OperateRecordModel = JsonHelper.ToJsonString(model);
+            HandlerSendM2S.Instance.Send_Manager_InsertOperateRecord(model);
         }
 
         public static string GetCommentPrefix(Employee employee, string operateTypeCode, string managername)

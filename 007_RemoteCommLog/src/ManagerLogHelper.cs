@@ -2,23 +2,16 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
-using System.Windows;
-using System.Windows.Media.Animation;
 using Remote.Base.Helper;
 using Remote.Base.Utils;
 using Remote.CacheData.Info;
 using Remote.Database.SQLite.Helper;
 using Remote.Interface;
-using Remote.SQLite.Dao;
 using Remote.Model;
 using Remote.Comm.Handler;
-using Remote.Model.Socket;
 using System.Net;
 using System.Net.Sockets;
-using Remote.Comm.Entry;
 using System.Net.NetworkInformation;
-using Remote.Comm.Helper;
-using Remote.Model.Log;
 
 namespace Remote.Comm.Log
 {

@@ -2,23 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using System.Windows;
-using System.Windows.Media.Animation;
 using Remote.Base.Helper;
 using Remote.Base.Utils;
 using Remote.CacheData.Info;
 using Remote.Database.SQLite.Helper;
 using Remote.Interface;
-using Remote.SQLite.Dao;
 using Remote.Model;
 using Remote.Comm.Handler;
-using Remote.Model.Socket;
 using System.Net;
 using System.Net.Sockets;
-using Remote.Comm.Entry;
 using System.Net.NetworkInformation;
-using Remote.Comm.Helper;
-using Remote.Model.Log;
 
 namespace Remote.Comm.Log
 {
@@ -225,12 +218,11 @@ namespace Remote.Comm.Log
 
 
         /// <summary>
-        /// ECodes is always sent as an empty string here, so the batch message names no employees,
-        /// and employeeList is not read.
+        /// One batch message names every employee of the list by code in ECodes, comma-separated.
         /// </summary>
         public void InsertLogBat(List<Employee> employeeList, string operateTypeCode, string comment)
         {
-            string ecodes = string.Empty;
+            string ecodes = string.Join(",", employeeList.ConvertAll(employee => employee.Code));
             OperateRecordBat orb = new OperateRecordBat();
             orb.ECodes = ecodes;
             orb.MCode = ManagerInfo.CurrentManagerInfo.Code;

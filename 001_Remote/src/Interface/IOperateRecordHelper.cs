@@ -15,6 +15,7 @@ namespace Remote.Interface
         /// </summary>
         void InsertLogBat(List<Employee> employeeList, string operateTypeCode, string comment);
         void InsertLog(Employee employee, string operateTypeCode);
+        void InsertLog(string employeeCode, string operateTypeCode, string comments);
         /// <summary>
         /// Manager operations take only a remark, with no employee or type code.
         /// </summary>

@@ -1,6 +1,3 @@
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 using Remote.Base.Helper;
 using Remote.Database.SQLite.Utility;
 using System;
