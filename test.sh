@@ -4,4 +4,4 @@ set -e
 cd "$(dirname "$0")"
 dotnet build tests/Remote.Manager.Tests.csproj -nologo -v q
 cd tests/bin/Debug/net48
-MONO_IOMAP=all xvfb-run -a mono xunit.console.exe Remote.Manager.Tests.dll -noshadow "$@"
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe Remote.Manager.Tests.dll -noshadow -appdomains denied "$@"

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
+using Remote.AutoUpdater.Dove;
 using Remote.Base.Helper;
 using Remote.CacheData.Forms;
 using Remote.CacheData.Info;
@@ -38,6 +40,7 @@ namespace Remote.Manager
                 return 2;
             }
             CreateDatabase();
+            CheckNewVersion();
             List<Employee> employees;
             try
             {
@@ -77,6 +80,20 @@ namespace Remote.Manager
         {
             if (!File.Exists(Application.StartupPath + @"\syscfg.db"))
                 DBHelperSQLite.Execute(File.ReadAllText(Application.StartupPath + @"\syscfg.sql"));
+        }
+
+        /// <summary>Starts the updater with the UpdateUrl setting when the server has a newer version.</summary>
+        private static void CheckNewVersion()
+        {
+            try
+            {
+                if (VersionHelper.HasNewVersion(ConfigurationManager.AppSettings["ServerIP"], int.Parse(ConfigurationManager.AppSettings["ServerPort"])))
+                    Remote.AutoUpdater.Dove.AutoUpdater.autoUpdateFiles(ConfigurationManager.AppSettings["UpdateUrl"]);
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.WriteLog("Method:Main|HasNewVersion:" + ex.Message);
+            }
         }
 
         /// <summary>The dialog a command opens.</summary>

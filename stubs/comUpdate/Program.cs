@@ -11,7 +11,7 @@ namespace comUpdate
         {
             string url = args.Length > 0 ? args[0] : "";
             Console.WriteLine("comUpdate: " + url);
-            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "comUpdate.log"), url + Environment.NewLine);
+            File.AppendAllText(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "comUpdate.log"), url + Environment.NewLine);
         }
     }
 }
