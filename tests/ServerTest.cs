@@ -38,7 +38,7 @@ namespace Remote.Manager.Tests
         }
 
         /// <summary>Logs in as the start does.</summary>
-        protected ManagerInfo Login(string loginName, string password)
+        protected static ManagerInfo Login(string loginName, string password)
         {
             ManagerInfo.CurrentManagerInfo = HandlerQueryM2S.Instance.Query_ManagerLogin(loginName, EncrytionHelper.SetEncryptionStr(password, null));
             return ManagerInfo.CurrentManagerInfo;

@@ -7,9 +7,7 @@ using Remote.Base;
 using Remote.Base.Helper;
 using Remote.Model;
 using System.Data;
-using Remote.Base.Ini;
 using Remote.CacheData.Info;
-using Remote.Controls.Custom;
 using Remote.Base.Utils;
 
 namespace Remote.Manager.Forms

@@ -13,6 +13,7 @@ using Remote.CacheData.Info;
 using Remote.Comm.Handler;
 using Remote.Comm.Log;
 using Remote.Database.SQLite.Helper;
+using Remote.Manager.Forms;
 using Remote.Model;
 
 namespace Remote.Manager
@@ -24,7 +25,7 @@ namespace Remote.Manager
     /// </summary>
     public static class Program
     {
-        private static readonly string[] Commands = { "security" };
+        private static readonly string[] Commands = { "security", "buy", "agent" };
 
         [STAThread]
         public static int Main(string[] args)
@@ -101,6 +102,10 @@ namespace Remote.Manager
         {
             switch (command)
             {
+                case "buy":
+                    return new Form_Buy();
+                case "agent":
+                    return new Form_Agent();
                 default:
                     return new Form_SecurityInput();
             }

@@ -7,7 +7,7 @@ using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using Newtonsoft.Json;
+using System.Runtime.Serialization.Formatters.Binary;
 using Remote.Base.Helper;
 using Remote.CacheData.Info;
 using Remote.Contract;
@@ -58,7 +58,15 @@ namespace Remote.Server
         /// <summary>A copy, as the network would hand it over.</summary>
         private static T Copy<T>(T obj)
         {
-            return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(obj));
+            if (obj == null)
+                return obj;
+            BinaryFormatter formatter = new BinaryFormatter();
+            using (MemoryStream ms = new MemoryStream())
+            {
+                formatter.Serialize(ms, obj);
+                ms.Position = 0;
+                return (T)formatter.Deserialize(ms);
+            }
         }
 
         #region login and employees
