@@ -25,7 +25,7 @@ namespace Remote.Manager
     /// </summary>
     public static class Program
     {
-        private static readonly string[] Commands = { "security", "buy", "agent" };
+        private static readonly string[] Commands = { "security", "buy", "agent", "fileenc", "filetype" };
 
         [STAThread]
         public static int Main(string[] args)
@@ -106,6 +106,10 @@ namespace Remote.Manager
                     return new Form_Buy();
                 case "agent":
                     return new Form_Agent();
+                case "fileenc":
+                    return new Form_FileEncryptionSet(employees[0], string.Join(",", employees.ConvertAll(employee => employee.EID)));
+                case "filetype":
+                    return new Form_FileEncryptionTypeSet();
                 default:
                     return new Form_SecurityInput();
             }

@@ -2,11 +2,8 @@ using CCWin;
 using Remote.Base.Helper;
 using Remote.CacheData.Info;
 using Remote.Comm.Handler;
-using Remote.Comm.Utils;
+using Remote.Base.Utils;
 using Remote.Controls.Forms;
-using Remote.Controls.Hepers;
-using Remote.Controls.TableControls;
-using Remote.Manager.Forms.OtherForms;
 using Remote.Manager.SQLiteDAL;
 using Remote.Model;
 using System;
@@ -218,7 +215,7 @@ namespace Remote.Manager.Forms
                             tn_0.Checked = tn.Checked;
                             if (tn_0.Nodes.Count > 0)
                             {
-                                foreach (TreeNode tn_1 in tn.Nodes)
+                                foreach (TreeNode tn_1 in tn_0.Nodes)
                                 {
                                     tn_1.Checked = tn.Checked;
                                 }
