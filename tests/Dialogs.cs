@@ -14,10 +14,11 @@ namespace Remote.Manager.Tests
     public static class Dialogs
     {
         /// <summary>
-        /// Runs the action, then pumps messages until the condition holds (if one is given). Each
-        /// message box gets the answer; each other dialog is handed to onDialog and closed after it.
+        /// Runs the action, then pumps messages until the condition holds (if one is given) and
+        /// `expect` dialogs were seen. Each message box gets the answer; each other dialog is handed
+        /// to onDialog and closed after it.
         /// </summary>
-        public static List<string> Run(Action action, DialogResult answer = DialogResult.OK, Action<Form> onDialog = null, Func<bool> until = null)
+        public static List<string> Run(Action action, DialogResult answer = DialogResult.OK, Action<Form> onDialog = null, Func<bool> until = null, int expect = 0)
         {
             List<string> texts = new List<string>();
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -50,7 +51,7 @@ namespace Remote.Manager.Tests
             try
             {
                 action();
-                Pump(until ?? (() => true));
+                Pump(() => (until == null || until()) && texts.Count >= expect);
             }
             finally
             {

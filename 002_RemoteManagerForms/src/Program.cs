@@ -25,7 +25,7 @@ namespace Remote.Manager
     /// </summary>
     public static class Program
     {
-        private static readonly string[] Commands = { "security", "buy", "agent", "fileenc", "filetype" };
+        private static readonly string[] Commands = { "security", "buy", "agent", "fileenc", "filetype", "url", "urllook" };
 
         [STAThread]
         public static int Main(string[] args)
@@ -65,6 +65,11 @@ namespace Remote.Manager
             {
                 string[] eids = args[3].Split(',');
                 employees = employees.FindAll(employee => eids.Contains(employee.EID.ToString()));
+                if (employees.Count == 0)
+                {
+                    Console.WriteLine("这些员工不属于该经理：" + args[3]);
+                    return 1;
+                }
             }
             ManagerLogInfo log = new ManagerLogInfo { LoginName = ManagerInfo.CurrentManagerInfo.LoginName, IPAddress = ManagerInfo.CurrentManagerInfo.IPAddress, LoginTime = DateTime.Now };
             ManagerLogHelper.InsertLog(log);
@@ -100,6 +105,7 @@ namespace Remote.Manager
         /// <summary>The dialog a command opens.</summary>
         private static Form CreateForm(string command, List<Employee> employees)
         {
+            string eids = string.Join(",", employees.ConvertAll(employee => employee.EID));
             switch (command)
             {
                 case "buy":
@@ -107,9 +113,16 @@ namespace Remote.Manager
                 case "agent":
                     return new Form_Agent();
                 case "fileenc":
-                    return new Form_FileEncryptionSet(employees[0], string.Join(",", employees.ConvertAll(employee => employee.EID)));
+                    return new Form_FileEncryptionSet(employees[0], eids);
                 case "filetype":
                     return new Form_FileEncryptionTypeSet();
+                case "url":
+                    return new Form_ShieldedURL(employees[0], eids);
+                case "urllook":
+                    ListView list = new ListView { CheckBoxes = true };
+                    foreach (Employee employee in employees)
+                        list.Items.Add(new ListViewItem { Text = employee.UserName, Tag = employee.EID, Checked = true });
+                    return new Form_ShieldedURLLook(list);
                 default:
                     return new Form_SecurityInput();
             }
