@@ -15,6 +15,7 @@ using Remote.Comm.Log;
 using Remote.Database.SQLite.Helper;
 using Remote.Manager.Forms;
 using Remote.Model;
+using Remote.UDisc;
 
 namespace Remote.Manager
 {
@@ -25,7 +26,7 @@ namespace Remote.Manager
     /// </summary>
     public static class Program
     {
-        private static readonly string[] Commands = { "security", "buy", "agent", "fileenc", "filetype", "url", "urllook" };
+        private static readonly string[] Commands = { "security", "buy", "agent", "fileenc", "filetype", "url", "urllook", "udisc" };
 
         [STAThread]
         public static int Main(string[] args)
@@ -123,6 +124,8 @@ namespace Remote.Manager
                     foreach (Employee employee in employees)
                         list.Items.Add(new ListViewItem { Text = employee.UserName, Tag = employee.EID, Checked = true });
                     return new Form_ShieldedURLLook(list);
+                case "udisc":
+                    return new FrmUDisc(employees);
                 default:
                     return new Form_SecurityInput();
             }
