@@ -21,7 +21,7 @@ namespace Remote.Manager.Tests
 
         protected ServerTest()
         {
-            Server = ServerHost.Start(int.Parse(ConfigurationManager.AppSettings["ServerPort"]));
+            Server = ServerHost.Start(int.Parse(ConfigurationManager.AppSettings["ServerPort"]), ConfigurationManager.AppSettings["WebApiHost"]);
             Server.Out = ServerOut;
             ManagerInfo.CurrentManagerInfo = null;
             // The log helpers pick local or server mode at first use, from the manager logged in then.

@@ -16,13 +16,14 @@ using Remote.Database.SQLite.Helper;
 using Remote.Manager.Forms;
 using Remote.Model;
 using Remote.UDisc;
+using Remote.UserModel.Forms;
 
 namespace Remote.Manager
 {
     /// <summary>
-    /// The manager console: Remote.Manager.exe LOGIN PASSWORD COMMAND [EID,EID,...] logs in on the
-    /// server and opens the dialog the command names, for the given employees or all of the
-    /// manager's.
+    /// The manager console: Remote.Manager.exe reg opens the free-account registration;
+    /// Remote.Manager.exe LOGIN PASSWORD COMMAND [EID,EID,...] logs in on the server and opens the
+    /// dialog the command names, for the given employees or all of the manager's.
     /// </summary>
     public static class Program
     {
@@ -31,9 +32,16 @@ namespace Remote.Manager
         [STAThread]
         public static int Main(string[] args)
         {
+            if (args.Length == 1 && args[0] == "reg")
+            {
+                Application.EnableVisualStyles();
+                using (Form form = new Form_RegFreeAccountNew())
+                    form.ShowDialog();
+                return 0;
+            }
             if (args.Length < 3)
             {
-                Console.WriteLine("用法：Remote.Manager.exe 登录名 密码 命令 [员工ID,员工ID,...]");
+                Console.WriteLine("用法：Remote.Manager.exe reg | 登录名 密码 命令 [员工ID,员工ID,...]");
                 return 2;
             }
             if (!Commands.Contains(args[2]))

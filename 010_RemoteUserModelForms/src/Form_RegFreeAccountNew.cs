@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using CCWin;
 using Remote.Base.Helper;
-using Remote.Base.Message;
 using Remote.Contract;
 using System.Text.RegularExpressions;
 using Remote.Model;

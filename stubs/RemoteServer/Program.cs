@@ -14,17 +14,20 @@ namespace Remote.Server
     {
         private static ManagerService current;
         private static ManagerProVersionService version;
+        private static WebApiService web;
 
         /// <summary>
-        /// Serves a new ManagerService, with the state of seed.json, at tcp://127.0.0.1:{port}/ManagerService
-        /// and its version service at port + 2; a later call replaces the one served before.
+        /// Serves a new ManagerService, with the state of seed.json, at tcp://127.0.0.1:{port}/ManagerService,
+        /// its version service at port + 2 and the web service at the port of webApiHost; a later
+        /// call replaces the one served before.
         /// </summary>
-        public static ManagerService Start(int port)
+        public static ManagerService Start(int port, string webApiHost)
         {
             if (current == null)
             {
                 ChannelServices.RegisterChannel(Channel(port), false);
                 ChannelServices.RegisterChannel(Channel(port + 2), false);
+                web = new WebApiService(webApiHost);
             }
             else
             {
@@ -33,6 +36,7 @@ namespace Remote.Server
             }
             current = new ManagerService();
             version = new ManagerProVersionService(current);
+            web.Service = current;
             RemotingServices.Marshal(current, "ManagerService", typeof(ManagerService));
             RemotingServices.Marshal(version, "ManagerProVersionService", typeof(ManagerProVersionService));
             return current;
@@ -50,7 +54,8 @@ namespace Remote.Server
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             int port = int.Parse(ConfigurationManager.AppSettings["ServerPort"]);
-            ServerHost.Start(port).Print(string.Format("服务器替身已启动：tcp://127.0.0.1:{0}/ManagerService，版本服务在端口 {1}", port, port + 2));
+            string webApiHost = ConfigurationManager.AppSettings["WebApiHost"];
+            ServerHost.Start(port, webApiHost).Print(string.Format("服务器替身已启动：tcp://127.0.0.1:{0}/ManagerService，版本服务在端口 {1}，网页服务 {2}", port, port + 2, webApiHost));
             Thread.Sleep(Timeout.Infinite);
         }
     }
