@@ -81,7 +81,7 @@ namespace Remote.Manager.Tests
         [Fact]
         public void Redirect_IsDisabledForAManagerWithoutFunction059()
         {
-            using (Form_ShieldedURL form = Open("lijl", "li123456", "4"))
+            using (Form_ShieldedURL form = Open("lijl", "li123456", "1"))
                 Assert.False(Dialogs.Get<TextBox>(form, "urljump").Enabled);
         }
 

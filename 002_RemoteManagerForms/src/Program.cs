@@ -72,13 +72,9 @@ namespace Remote.Manager
             }
             if (args.Length > 3)
             {
-                string[] eids = args[3].Split(',');
-                employees = employees.FindAll(employee => eids.Contains(employee.EID.ToString()));
-                if (employees.Count == 0)
-                {
-                    Console.WriteLine("这些员工不属于该经理：" + args[3]);
-                    return 1;
-                }
+                // Only the employees given: the manager's as the server sent them, others by their EID.
+                List<Employee> known = employees;
+                employees = args[3].Split(',').Select(eid => known.Find(employee => employee.EID.ToString() == eid) ?? new Employee { EID = int.Parse(eid) }).ToList();
             }
             ManagerLogInfo log = new ManagerLogInfo { LoginName = ManagerInfo.CurrentManagerInfo.LoginName, IPAddress = ManagerInfo.CurrentManagerInfo.IPAddress, LoginTime = DateTime.Now };
             ManagerLogHelper.InsertLog(log);
