@@ -72,7 +72,7 @@ namespace CCWin.SkinControl
     {
     }
 
-    /// <summary>The text box inside a SkinTextBox; its water text is the hint shown while it is empty.</summary>
+    /// <summary>The text box inside a SkinTextBox; its water text (the skin's hint) is kept, not drawn.</summary>
     public class WaterTextBox : TextBox
     {
         public string WaterText { get; set; }

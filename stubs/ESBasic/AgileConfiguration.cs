@@ -62,11 +62,7 @@ namespace ESBasic.Serialization
                     property.SetValue(obj, list, null);
                 }
                 else
-                {
-                    Type target = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-                    object value = target.IsEnum ? Enum.Parse(target, child.Value) : Convert.ChangeType(child.Value, target, CultureInfo.InvariantCulture);
-                    property.SetValue(obj, value, null);
-                }
+                    property.SetValue(obj, Convert.ChangeType(child.Value, property.PropertyType, CultureInfo.InvariantCulture), null);
             }
             return obj;
         }
