@@ -60,13 +60,19 @@ namespace Remote.Manager.Tests
             return texts;
         }
 
+        /// <summary>The longest time that one round of message processing took in the last Pump.</summary>
+        public static TimeSpan LongestStep { get; private set; }
+
         /// <summary>Processes messages until the condition holds, for at most ten seconds.</summary>
         public static void Pump(Func<bool> until)
         {
             Stopwatch watch = Stopwatch.StartNew();
+            LongestStep = TimeSpan.Zero;
             do
             {
+                TimeSpan start = watch.Elapsed;
                 Application.DoEvents();
+                LongestStep = TimeSpan.FromTicks(Math.Max(LongestStep.Ticks, (watch.Elapsed - start).Ticks));
                 System.Threading.Thread.Sleep(20);
             }
             while (!until() && watch.Elapsed.TotalSeconds < 10);

@@ -135,7 +135,7 @@ namespace Remote.Manager.Tests
         }
 
         [Fact]
-        public void FileTypes_ListEveryType_AndEditRunsOnTheCurrentCell()
+        public void FileTypes_ListEveryType_AndEditOpensTheRowsTypeName()
         {
             using (Form_FileEncryptionTypeSet form = new Form_FileEncryptionTypeSet())
             {
@@ -146,7 +146,8 @@ namespace Remote.Manager.Tests
                 Assert.Equal(new object[] { "文本文档", "notepad.exe", "*.txt", "记事本", "*\\logs\\*" }, new[] { "EID", "ProcName", "HardEncExt", "Note", "PassPath" }.Select(c => text.Cells[c].Value));
                 grid.CurrentCell = text.Cells["Update"];
                 Dialogs.Call(form, "gvFileType_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["Update"].Index, text.Index));
-                Assert.Equal(text.Cells["Update"], grid.CurrentCell);
+                Assert.Equal(text.Cells["EID"], grid.CurrentCell);
+                Assert.True(grid.IsCurrentCellInEditMode);
             }
         }
     }

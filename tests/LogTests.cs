@@ -19,6 +19,8 @@ namespace Remote.Manager.Tests
         public void Start_KeepsTheLocalManagersLoginLog_EncryptedInSyscfg()
         {
             File.Delete(DatabasePath);
+            // A log call before login must not tie the manager log to the server.
+            ManagerLogHelper.GetList("");
             Assert.Contains("请输入控制密码", Dialogs.Run(() => Assert.Equal(0, Program.Main(new[] { "wangjl", "wang123456", "security" }))));
 
             DataTable rows = DBHelperSQLite.Query("select * from ManagerLogInfo");

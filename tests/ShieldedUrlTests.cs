@@ -50,6 +50,7 @@ namespace Remote.Manager.Tests
                 Dialogs.Get<Button>(form, "skinButton3").PerformClick();
                 Assert.Equal(new[] { "http://www.video.com/-http://www.company.com/", "http://a.com/-http://b.com/", "http://c.com/" }, Urls(form));
                 Assert.Equal(new[] { "发送成功！" }, Save(form));
+                Assert.True(Dialogs.LongestStep.TotalMilliseconds < 400, "the form stood still while sending");
             }
             Assert.Contains("员工端1 收到屏蔽网址", ServerOut.ToString());
             Assert.Contains("员工端2 收到屏蔽网址", ServerOut.ToString());
@@ -61,6 +62,18 @@ namespace Remote.Manager.Tests
                 Save(form);
             }
             Assert.Empty(Server.Employee("2").ShieldUrls);
+            using (Form_ShieldedURL form = Open("wangjl", "wang123456", "2"))
+                Assert.True(Dialogs.Get<Button>(form, "skinButSave").Enabled);
+        }
+
+        [Fact]
+        public void Urls_ThatCannotBeRead_AreNotReplacedBySaving()
+        {
+            Login("wangjl", "wang123456");
+            Form_ShieldedURL form = null;
+            Assert.Single(Dialogs.Run(() => form = new Form_ShieldedURL(new Employee { EID = 9 }, "9")));
+            using (form)
+                Assert.False(Dialogs.Get<Button>(form, "skinButSave").Enabled);
         }
 
         [Fact]
@@ -100,6 +113,7 @@ namespace Remote.Manager.Tests
                 Dialogs.Run(Dialogs.Get<Button>(form, "skinButGetUrl").PerformClick, until: () => look.Items.Cast<ListViewItem>().All(i => i.ForeColor == Color.Green));
                 Assert.Equal(new[] { "张三--http://www.game.com/,http://www.video.com/-http://www.company.com/,", "李四" }, look.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.All(look.Items.Cast<ListViewItem>(), i => Assert.Equal(Color.Green, i.ForeColor));
+                Assert.True(Dialogs.LongestStep.TotalMilliseconds < 400, "the form stood still while querying");
             }
         }
     }

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Remoting;
 using System.Windows.Forms;
 using Remote.Comm.Handler;
 using Remote.Model;
+using Remote.Server;
 using Remote.UDisc;
 using Xunit;
 
@@ -119,6 +121,17 @@ namespace Remote.Manager.Tests
                 Dialogs.Call(form, "dgvUDiscP_CellEndEdit", rights, new DataGridViewCellEventArgs(rights.Columns["dataGridViewTextBoxColumn15"].Index, 1));
                 Assert.True(Server.State.UDiscPermissions.Single(p => p.Eid == 1).OnlyRead);
                 Assert.Contains("员工端1 重新加载U盘权限", ServerOut.ToString());
+
+                // With the server gone the edit fails: it is shown, and the grid shows the saved rights again once it is back.
+                RemotingServices.Disconnect(Server);
+                bool back = false;
+                Timer reconnect = new Timer { Interval = 10 };
+                reconnect.Tick += (sender, e) => { reconnect.Dispose(); RemotingServices.Marshal(Server, "ManagerService", typeof(ManagerService)); back = true; };
+                rights.Rows[1].Cells["dataGridViewTextBoxColumn15"].Value = false;
+                reconnect.Start();
+                Assert.Single(Dialogs.Run(() => Dialogs.Call(form, "dgvUDiscP_CellEndEdit", rights, new DataGridViewCellEventArgs(rights.Columns["dataGridViewTextBoxColumn15"].Index, 1)),
+                    until: () => back));
+                Assert.Equal(true, rights.Rows[1].Cells["dataGridViewTextBoxColumn15"].Value);
 
                 Select(rights, 1);
                 Assert.Equal(new[] { "您确定要删除吗？" }, Click(form, "btnUserDel"));

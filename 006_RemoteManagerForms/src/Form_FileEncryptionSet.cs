@@ -462,13 +462,13 @@ namespace Remote.Manager.Forms
 
 
                     }
-                    // Reached only after every send call returns. An exception skips this message
-                    // and is only logged.
+                    // Reached only after every send call returns. An exception skips this message;
+                    // it is logged and shown instead.
                     base.OK("文件加密策略下发成功！", "文件加密");
                     #endregion
                 }
                 catch (Exception ex)
-                { LoggerHelper.WriteLog("SendFilePolicy Error:" + ex.Message); }
+                { LoggerHelper.WriteLog("SendFilePolicy Error:" + ex.Message); base.EXCEPTION(ex.Message); }
             });
         }
         /// <summary>
@@ -574,7 +574,7 @@ namespace Remote.Manager.Forms
                     #endregion
                 }
                 catch (Exception ex)
-                { LoggerHelper.WriteLog("SendSecurityPolicy Error:" + ex.Message); }
+                { LoggerHelper.WriteLog("SendSecurityPolicy Error:" + ex.Message); base.EXCEPTION(ex.Message); }
             });
 
         }

@@ -61,7 +61,9 @@ namespace Remote.Manager.Forms
                 // Matches the column's Name set in InitializeComponent, so renaming the column
                 // silently disables this case.
                 case "Update":
-                    // Edits the current cell; true selects its whole text.
+                    // A link cell cannot be edited, so the edit moves to the clicked row's type
+                    // name; true selects its whole text.
+                    gvFileType.CurrentCell = gvFileType.Rows[e.RowIndex].Cells["EID"];
                     gvFileType.BeginEdit(true);
                     break;
             }

@@ -35,6 +35,10 @@ namespace Remote.Comm.Log
         {
             get
             {
+                // Before login the helper is made for each call and not kept, so that the one
+                // kept follows the LogFlag of the manager who logs in.
+                if (ManagerInfo.CurrentManagerInfo == null)
+                    return new ManagerLogHelper();
                 // Lazy creation without a lock, so concurrent first access may build two
                 // instances.
                 if (_ManagerLogHelperInstace == null)

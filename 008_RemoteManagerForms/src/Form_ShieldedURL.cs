@@ -52,7 +52,8 @@ namespace Remote.Manager.Forms
                 int index = urlstr.IndexOf("\"max\"");
                 urlstr = urlstr.Substring(index);
                 index = urlstr.IndexOf(",");
-                urlstr = "{" + urlstr.Substring(index+1);
+                // With no comma after "max" the employee has no entries.
+                urlstr = index < 0 ? "{}" : "{" + urlstr.Substring(index+1);
                 Dictionary<string, object[]> urldictionary = JsonHelper.ToNetObject<Dictionary<string, object[]>>(urlstr);
                 foreach (KeyValuePair<string, object[]> kvp in urldictionary)
                 {
@@ -70,6 +71,10 @@ namespace Remote.Manager.Forms
             catch (Exception ex)
             {
                 LoggerHelper.WriteLog("Method:BindFileEncryptionConfig|Message:" + ex.ToString());
+                // The employee's list is unknown, and saving would replace it with only the
+                // entries added here.
+                this.skinButSave.Enabled = false;
+                this.EXCEPTION(ex.Message);
             }
         }
   
@@ -170,37 +175,33 @@ namespace Remote.Manager.Forms
 
         private void SendUrls(object obj)
         {
-            // The whole body runs on the UI thread through Invoke, so the form is unresponsive for
-            // 500 ms per employee.
-            this.Invoke(new MethodInvoker(() =>
+            // The sends and pauses run on this thread; only the messages go to the UI thread.
+            try
             {
-                try
+                string urlsend = obj as string;
+                string eids = string.Empty;
+                // EIDs is comma-separated and empty entries are skipped, so "3,5," sends
+                // twice.
+                string[] eidsNol = EIDs.Split(',');
+                foreach (string eid in eidsNol)
                 {
-                    string urlsend = obj as string;
-                    string eids = string.Empty;
-                    // EIDs is comma-separated and empty entries are skipped, so "3,5," sends
-                    // twice.
-                    string[] eidsNol = EIDs.Split(',');
-                    foreach (string eid in eidsNol)
+                    if (eid != "")
                     {
-                        if (eid != "")
-                        {
-                            HandlerSendM2E.Instance.Send_Employee_ShieldUrl(eid, urlsend);
-                            // The sends to each employee happen one after another with this pause
-                            // between them.
-                            Thread.Sleep(500);
-                        }
+                        HandlerSendM2E.Instance.Send_Employee_ShieldUrl(eid, urlsend);
+                        // The sends to each employee happen one after another with this pause
+                        // between them.
+                        Thread.Sleep(500);
                     }
-                    // Success is reported only when no send threw. The first exception stops the
-                    // remaining employees.
-                    OK("发送成功！");
                 }
-                catch (Exception ex)
-                {
-                    LoggerHelper.WriteLog("Method:Execute|Message:" + ex.ToString());
-                    this.EXCEPTION(ex.Message.ToString());
-                }
-            }));
+                // Success is reported only when no send threw. The first exception stops the
+                // remaining employees.
+                this.Invoke(new MethodInvoker(() => OK("发送成功！")));
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.WriteLog("Method:Execute|Message:" + ex.ToString());
+                this.Invoke(new MethodInvoker(() => this.EXCEPTION(ex.Message.ToString())));
+            }
         }
 
         private void skinButton3_Click(object sender, EventArgs e)

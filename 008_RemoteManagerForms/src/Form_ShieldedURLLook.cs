@@ -50,44 +50,42 @@ namespace Remote.Manager.Forms
 
         private void GetEmployUrl()
         {
-            // The loop runs on the UI thread via Invoke, so the form freezes for 500 ms per
-            // employee.
-            this.Invoke(new MethodInvoker(() =>
+            // The queries and pauses run on this thread; only the rows' text and colour are set
+            // on the UI thread.
+            foreach (var item in lvEmpsLook.Items)
             {
-                foreach (var item in lvEmpsLook.Items)
+                try
                 {
-                    try
+                    ListViewItem viewitem = item as ListViewItem;
+                    // A null Tag throws here and is caught per item, so that employee is
+                    // skipped and not coloured.
+                    string eid = viewitem.Tag.ToString();
+                    var urlreply = HandlerQueryM2E.Instance.Query_Employee_GetShieldUrl(eid);
+                    if (urlreply != null)
                     {
-                        ListViewItem viewitem = item as ListViewItem;
-                        // A null Tag throws here and is caught per item, so that employee is
-                        // skipped and not coloured.
-                        string eid = viewitem.Tag.ToString();
-                        var urlreply = HandlerQueryM2E.Instance.Query_Employee_GetShieldUrl(eid);
-                        if (urlreply != null)
+                        if (urlreply.Count > 0)
                         {
-                            if (urlreply.Count > 0)
+                            string urlreplace = "";
+                            foreach (string temp in urlreply)
                             {
-                                string urlreplace = "";
-                                foreach (string temp in urlreply)
-                                {
-                                    urlreplace += temp + ",";
-                                }
-                                // The URLs are appended with a trailing comma. Pressing the button
-                                // again appends them a second time.
-                                viewitem.Text = viewitem.Text + "--" + urlreplace;
-                            }                  
-                        }
-                        System.Threading.Thread.Sleep(500);
-                        // Green marks an employee queried without an exception, even when no URLs
-                        // came back.
-                        viewitem.ForeColor = System.Drawing.Color.Green;//颜色
+                                urlreplace += temp + ",";
+                            }
+                            // The URLs follow the name with a trailing comma. Pressing the
+                            // button again replaces those shown before.
+                            this.Invoke(new MethodInvoker(() =>
+                                viewitem.Text = viewitem.Text.Split(new[] { "--" }, StringSplitOptions.None)[0] + "--" + urlreplace));
+                        }                  
                     }
-                    catch (Exception ex)
-                    {
-                        LoggerHelper.WriteLog("Method:Execute|Message:" + ex.Message);
-                    }
+                    System.Threading.Thread.Sleep(500);
+                    // Green marks an employee queried without an exception, even when no URLs
+                    // came back.
+                    this.Invoke(new MethodInvoker(() => viewitem.ForeColor = System.Drawing.Color.Green));//颜色
                 }
-            }));
+                catch (Exception ex)
+                {
+                    LoggerHelper.WriteLog("Method:Execute|Message:" + ex.Message);
+                }
+            }
         }
 
     }

@@ -258,8 +258,12 @@ namespace Remote.UDisc
                     BindUDiscP();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The edit failed: the user is told, and the grid shows the rights the server
+                // holds.
+                MessageBox.Show(ex.Message);
+                BindUDiscP();
             }
         }
     }

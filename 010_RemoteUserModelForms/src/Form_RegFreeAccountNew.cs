@@ -160,7 +160,7 @@ namespace Remote.UserModel.Forms
                     return;
                 }
 
-                if (textqq.Text.Trim().IndexOf('-') >= 0 || textqq.Text.Trim().IndexOf('|') >= 0 || textqq.Text.Trim().IndexOf("/'") >= 0)
+                if (textqq.Text.Trim().IndexOf('-') >= 0 || textqq.Text.Trim().IndexOf('|') >= 0 || textqq.Text.Trim().IndexOf('\'') >= 0)
                 {
                     errorProvider1.SetError(textqq, "qq号码不允许包含特殊字符！");
                     return;
@@ -186,7 +186,7 @@ namespace Remote.UserModel.Forms
                 managerInfoReg.MobileNumber = txtMobile.Text.Trim();
                 managerInfoReg.Mail = txtMail.Text.Trim();
 
-                string resultStr = WebAPI.HttpPost("http://sms.example/Reg/RegistManager", managerInfoReg);
+                string resultStr = WebAPI.HttpPost("https://sms.example/Reg/RegistManager", managerInfoReg);
                 Remote.Model.ResponseResult resultModel = Remote.Model.JsonHelper.ToNetObject<Remote.Model.ResponseResult>(resultStr);
                 System.Windows.Forms.MessageBox.Show(resultModel.Message);
             }
@@ -252,7 +252,8 @@ namespace Remote.UserModel.Forms
 
         private void SendCode()
         {
-            SendCodeToEmail(MailAddress);
+            if (!SendCodeToEmail(MailAddress))
+                this.BeginInvoke(new MethodInvoker(() => ERROR("验证码发送失败！")));
         }
         private void Timer_Tick(object sender, EventArgs e)
         {
@@ -292,6 +293,7 @@ namespace Remote.UserModel.Forms
             catch (Exception exp)
             {
                 Remote.Base.Helper.LoggerHelper.WriteLog("FrmVerifyMobile->btnSend_Click:" + exp.Message);
+                this.BeginInvoke(new MethodInvoker(() => ERROR("验证码发送失败！")));
             }
         }
         /// <summary>

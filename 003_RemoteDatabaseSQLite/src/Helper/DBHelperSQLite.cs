@@ -234,8 +234,9 @@ namespace Remote.Database.SQLite.Helper
                             return obj;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        LoggerHelper.WriteLog("Method:GetSingle|Message:" + ex.Message);
                         // Returning inside the using blocks still disposes the command and the
                         // connection.
                         conn.Close();
@@ -435,7 +436,7 @@ namespace Remote.Database.SQLite.Helper
 
         /// <summary>
         /// No explicit Open: the data adapter opens and closes the connection itself during Fill.
-        /// On failure this returns null without logging.
+        /// On failure this logs the error and returns null.
         /// </summary>
         public static DataTable ExecuteQuery(string sql, params SQLiteParameter[] parameters)
         {
@@ -455,8 +456,9 @@ namespace Remote.Database.SQLite.Helper
                     {
                         adapter.Fill(table);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        LoggerHelper.WriteLog("Method:ExecuteQuery|Message:" + ex.Message);
                         return null;
                     }
                     return table;
@@ -489,8 +491,9 @@ namespace Remote.Database.SQLite.Helper
                             return ds.Tables[0];
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        LoggerHelper.WriteLog("Method:ExecuteQuery1|Message:" + ex.Message);
                         return null;
                     }
                     return null;
