@@ -141,15 +141,15 @@ namespace Remote.Manager.Forms
                 if (policysency.Rows.Count > 0)
                 {
                     //勾选子策略数据
-                    foreach (TreeNode tn_0 in this.tvFileType.Nodes[0].Nodes)
+                    foreach (TreeNode typeNode in this.tvFileType.Nodes[0].Nodes)
                     {
-                        foreach (TreeNode tn_1 in tn_0.Nodes)
+                        foreach (TreeNode subTypeNode in typeNode.Nodes)
                         {
                             // A node is matched when its Name equals ProcName and its Tag equals
                             // HardEncExt. Only the second level under the root is examined,
                             // because those are the only nodes that are saved.
-                            if ((policysency.Select(string.Format("ProcName='{0}' and HardEncExt='{1}'", tn_1.Name, tn_1.Tag.ToString())).Length > 0))
-                                tn_1.Checked = true;
+                            if ((policysency.Select(string.Format("ProcName='{0}' and HardEncExt='{1}'", subTypeNode.Name, subTypeNode.Tag.ToString())).Length > 0))
+                                subTypeNode.Checked = true;
 
                         }
 
@@ -182,8 +182,8 @@ namespace Remote.Manager.Forms
                 {
                     TreeNode childNode = new TreeNode();
                     childNode.Text = dr["TypeName"].ToString();
-                    childNode.Name = dr["ProcName"].ToString(); ;//进程名称
-                    childNode.Tag = dr["HardEncExt"].ToString(); ;//加密扩展名
+                    childNode.Name = dr["ProcName"].ToString();//进程名称
+                    childNode.Tag = dr["HardEncExt"].ToString();//加密扩展名
                     node.Nodes.Add(childNode);
                     // Only one further level is added below each top-level type. Deeper rows never
                     // appear in the tree.
@@ -210,14 +210,14 @@ namespace Remote.Manager.Forms
                     TreeNode tn = e.Node;
                     if (tn.Nodes.Count > 0)
                     {
-                        foreach (TreeNode tn_0 in tn.Nodes)
+                        foreach (TreeNode childNode in tn.Nodes)
                         {
-                            tn_0.Checked = tn.Checked;
-                            if (tn_0.Nodes.Count > 0)
+                            childNode.Checked = tn.Checked;
+                            if (childNode.Nodes.Count > 0)
                             {
-                                foreach (TreeNode tn_1 in tn_0.Nodes)
+                                foreach (TreeNode grandchildNode in childNode.Nodes)
                                 {
-                                    tn_1.Checked = tn.Checked;
+                                    grandchildNode.Checked = tn.Checked;
                                 }
                             }
                         }
@@ -243,8 +243,8 @@ namespace Remote.Manager.Forms
                 {
                     TreeNode childNode = new TreeNode();
                     childNode.Text = dr["TypeName"].ToString();
-                    childNode.Name = dr["ProcName"].ToString(); ;//进程名称
-                    childNode.Tag = dr["HardEncExt"].ToString(); ;//加密扩展名;
+                    childNode.Name = dr["ProcName"].ToString();//进程名称
+                    childNode.Tag = dr["HardEncExt"].ToString();//加密扩展名;
                     parentTreeNode.Nodes.Add(childNode);
 
                 }
@@ -333,33 +333,33 @@ namespace Remote.Manager.Forms
                     #region 1. 写入数据库
                     //写入数据库
                     //清空原有数据
-                    foreach (string eids in aEIDs)
+                    foreach (string eid in aEIDs)
                     {
-                        if (!string.IsNullOrEmpty(eids))
+                        if (!string.IsNullOrEmpty(eid))
                         {
                             FileEncryptionPolicyDal FiencpDal = new FileEncryptionPolicyDal();
-                            DataTable policys = FiencpDal.QueryFileEncryptionPolicy(_MID, Convert.ToInt32(eids));
+                            DataTable policys = FiencpDal.QueryFileEncryptionPolicy(_MID, Convert.ToInt32(eid));
 
                             // Existing rows are deleted and then re-added, so each send replaces
                             // the employee's whole policy instead of merging with it.
                             if ((policys != null) && (policys.Rows.Count > 0))
-                                FiencpDal.DeleteFileEncryptionPolicy(_MID, Convert.ToInt32(eids));
+                                FiencpDal.DeleteFileEncryptionPolicy(_MID, Convert.ToInt32(eid));
 
 
                             //写入数据库
-                            foreach (TreeNode tn_0 in this.tvFileType.Nodes[0].Nodes)
+                            foreach (TreeNode typeNode in this.tvFileType.Nodes[0].Nodes)
                             {
-                                foreach (TreeNode tn_1 in tn_0.Nodes)
+                                foreach (TreeNode subTypeNode in typeNode.Nodes)
                                 {
                                     // Nodes with an empty Name carry no process and are not
                                     // stored.
-                                    if (tn_1.Checked && !string.IsNullOrEmpty(tn_1.Name))
+                                    if (subTypeNode.Checked && !string.IsNullOrEmpty(subTypeNode.Name))
                                     {
                                         FileEncryptionPolicy fiencp = new FileEncryptionPolicy();
                                         fiencp.MID = _MID;
-                                        fiencp.EID = Convert.ToInt32(eids);
-                                        fiencp.ProcName = tn_1.Name;
-                                        fiencp.HardEncExt = tn_1.Tag.ToString();
+                                        fiencp.EID = Convert.ToInt32(eid);
+                                        fiencp.ProcName = subTypeNode.Name;
+                                        fiencp.HardEncExt = subTypeNode.Tag.ToString();
                                         FiencpDal.Add(fiencp);
                                         isEncExt = true;
 
@@ -375,7 +375,7 @@ namespace Remote.Manager.Forms
                             {
                                 FileEncryptionPolicy fiencp = new FileEncryptionPolicy();
                                 fiencp.MID = _MID;
-                                fiencp.EID = Convert.ToInt32(eids);
+                                fiencp.EID = Convert.ToInt32(eid);
                                 fiencp.ProcName = "ttt.exe";
                                 fiencp.HardEncExt = "*.123";
                                 FiencpDal.Add(fiencp);
@@ -399,21 +399,21 @@ namespace Remote.Manager.Forms
                     CreateNode(xmlDoc, encNode, "ULEVEL", "3");
                     CreateNode(xmlDoc, encNode, "UKEY", IOHelper.GetDlpBase64UKey(ManagerInfo.CurrentManagerInfo.MID.ToString()));
                     encDecNode.AppendChild(encNode);
-                    foreach (TreeNode tn_0 in this.tvFileType.Nodes[0].Nodes)
+                    foreach (TreeNode typeNode in this.tvFileType.Nodes[0].Nodes)
                     {
-                        foreach (TreeNode tn_1 in tn_0.Nodes)
+                        foreach (TreeNode subTypeNode in typeNode.Nodes)
                         {
-                            if (tn_1.Checked && !string.IsNullOrEmpty(tn_1.Name))
+                            if (subTypeNode.Checked && !string.IsNullOrEmpty(subTypeNode.Name))
                             {
 
                                 XmlNode node = xmlDoc.CreateNode(XmlNodeType.Element, "EnDecryptPolicy", null);
-                                CreateNode(xmlDoc, node, "ProcName", tn_1.Name);
-                                CreateNode(xmlDoc, node, "HardEncExt", tn_1.Tag.ToString());
+                                CreateNode(xmlDoc, node, "ProcName", subTypeNode.Name);
+                                CreateNode(xmlDoc, node, "HardEncExt", subTypeNode.Tag.ToString());
                                 CreateNode(xmlDoc, node, "PolicyLevel", "1");
                                 CreateNode(xmlDoc, node, "EncFlag", "1");
                                 // For the *.txt extension, paths matching *\logs\* are given as
                                 // PassPath. Every other extension gets an empty PassPath.
-                                if (tn_1.Tag.ToString() == "*.txt")
+                                if (subTypeNode.Tag.ToString() == "*.txt")
                                 {
                                     CreateNode(xmlDoc, node, "PassPath", "*\\logs\\*");
                                 }
@@ -445,19 +445,19 @@ namespace Remote.Manager.Forms
                     EmployeeDal eDal = new EmployeeDal();
                     // The online flag is read only for _currentEmployee and is applied to every ID
                     // in EIDs. It stays "0" when no row is found.
-                    DataTable dt = eDal.QueryEmpQX(Convert.ToInt32(_EID));
+                    DataTable dt = eDal.QueryEmpQX(_EID);
                     if (dt.Rows.Count > 0)
                     {
                         // A false FileEncryption value becomes "0", and a true value becomes "1".
                         isOnline = (!Convert.ToBoolean(dt.Rows[0]["FileEncryption"].ToString())) ? "0" : "1";
                     }
 
-                    foreach (string eids in aEIDs)
+                    foreach (string eid in aEIDs)
                     {
-                        if (!string.IsNullOrEmpty(eids))
+                        if (!string.IsNullOrEmpty(eid))
                         {
                             // 向终端发送文件加密策略下发请求
-                            HandlerSendM2E.Instance.Send_Manager_SaveFilePolicy(eids, string.Format("{0}${1}", xmlDoc.InnerXml, isOnline));
+                            HandlerSendM2E.Instance.Send_Manager_SaveFilePolicy(eid, string.Format("{0}${1}", xmlDoc.InnerXml, isOnline));
                         }
 
 
@@ -488,18 +488,18 @@ namespace Remote.Manager.Forms
                 {
                     #region 1. 写入数据库
                     // Writes one security row per employee ID, replacing any row already stored.
-                    foreach (string eids in aEIDs)
+                    foreach (string eid in aEIDs)
                     {
-                        if (!string.IsNullOrEmpty(eids))
+                        if (!string.IsNullOrEmpty(eid))
                         {
                             FileEncSecurityPolicyDal fiencspDal = new FileEncSecurityPolicyDal();
-                            DataTable policys = fiencspDal.QueryFileEncSecurityPolicy(_MID, Convert.ToInt32(eids));
+                            DataTable policys = fiencspDal.QueryFileEncSecurityPolicy(_MID, Convert.ToInt32(eid));
                             if ((policys != null) && (policys.Rows.Count > 0))
-                                fiencspDal.DeleteFileEncSecurityPolicy(_MID, Convert.ToInt32(eids));//清空原有数据
+                                fiencspDal.DeleteFileEncSecurityPolicy(_MID, Convert.ToInt32(eid));//清空原有数据
 
                             FileEncSecurityPolicy fiencsp = new FileEncSecurityPolicy();
                             fiencsp.MID = _MID;
-                            fiencsp.EID = Convert.ToInt32(eids);
+                            fiencsp.EID = Convert.ToInt32(eid);
                             fiencsp.ClipboardType = this.rdbAllowClipboard.Checked ? "1" : "0";
                             // The sum is a decimal from the two boxes and is stored as whole
                             // minutes.
@@ -553,19 +553,19 @@ namespace Remote.Manager.Forms
                     this.CreateNode(xmlDoc, encDecNode, "DisallowRenameProcName", "0");
                     this.CreateNode(xmlDoc, encDecNode, "DisallowBatchLog", "0");
                     EmployeeDal eDal = new EmployeeDal();
-                    DataTable dt = eDal.QueryEmpQX(Convert.ToInt32(_EID));
+                    DataTable dt = eDal.QueryEmpQX(_EID);
                     if (dt.Rows.Count > 0)
                     {
                         isOnline = (!Convert.ToBoolean(dt.Rows[0]["FileEncryption"].ToString())) ? "0" : "1";
                     }
 
 
-                    foreach (string eids in aEIDs)
+                    foreach (string eid in aEIDs)
                     {
-                        if (!string.IsNullOrEmpty(eids))
+                        if (!string.IsNullOrEmpty(eid))
                         {
                             // 向终端发送安全策略下发请求
-                            HandlerSendM2E.Instance.Send_Manager_SaveSecurityPolicy(eids, string.Format("{0}${1}", xmlDoc.InnerXml, isOnline));
+                            HandlerSendM2E.Instance.Send_Manager_SaveSecurityPolicy(eid, string.Format("{0}${1}", xmlDoc.InnerXml, isOnline));
                         }
 
 
