@@ -142,11 +142,11 @@ namespace Remote.Manager.Tests
                 form.Show();
                 DataGridView grid = Dialogs.Get<DataGridView>(form, "gvFileType");
                 Assert.Equal(8, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                DataGridViewRow text = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["EID"].Value == "文本文档");
-                Assert.Equal(new object[] { "文本文档", "notepad.exe", "*.txt", "记事本", "*\\logs\\*" }, new[] { "EID", "ProcName", "HardEncExt", "Note", "PassPath" }.Select(c => text.Cells[c].Value));
+                DataGridViewRow text = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["TypeName"].Value == "文本文档");
+                Assert.Equal(new object[] { "文本文档", "notepad.exe", "*.txt", "记事本", "*\\logs\\*" }, new[] { "TypeName", "ProcName", "HardEncExt", "Note", "PassPath" }.Select(c => text.Cells[c].Value));
                 grid.CurrentCell = text.Cells["Update"];
                 Dialogs.Call(form, "gvFileType_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["Update"].Index, text.Index));
-                Assert.Equal(text.Cells["EID"], grid.CurrentCell);
+                Assert.Equal(text.Cells["TypeName"], grid.CurrentCell);
                 Assert.True(grid.IsCurrentCellInEditMode);
             }
         }

@@ -21,7 +21,7 @@ namespace Remote.Manager.Forms
         private SkinButton skinButton1;
         private DataGridView gvFileType;
         private DataGridViewTextBoxColumn TypeID;
-        private DataGridViewTextBoxColumn EID;
+        private DataGridViewTextBoxColumn TypeName;
         private DataGridViewTextBoxColumn ProcName;
         private DataGridViewTextBoxColumn HardEncExt;
         private DataGridViewTextBoxColumn Note;
@@ -55,7 +55,6 @@ namespace Remote.Manager.Forms
                 return;
 
             string col = gvFileType.Columns[e.ColumnIndex].Name;
-            string strEntsID = Convert.ToString(gvFileType.Rows[e.RowIndex].Cells[0].Value);
             switch (col)
             {
                 // Matches the column's Name set in InitializeComponent, so renaming the column
@@ -63,7 +62,7 @@ namespace Remote.Manager.Forms
                 case "Update":
                     // A link cell cannot be edited, so the edit moves to the clicked row's type
                     // name; true selects its whole text.
-                    gvFileType.CurrentCell = gvFileType.Rows[e.RowIndex].Cells["EID"];
+                    gvFileType.CurrentCell = gvFileType.Rows[e.RowIndex].Cells["TypeName"];
                     gvFileType.BeginEdit(true);
                     break;
             }
@@ -90,7 +89,7 @@ namespace Remote.Manager.Forms
             this.skinButton1 = new SkinButton();
             this.gvFileType = new DataGridView();
             this.TypeID = new DataGridViewTextBoxColumn();
-            this.EID = new DataGridViewTextBoxColumn();
+            this.TypeName = new DataGridViewTextBoxColumn();
             this.ProcName = new DataGridViewTextBoxColumn();
             this.HardEncExt = new DataGridViewTextBoxColumn();
             this.Note = new DataGridViewTextBoxColumn();
@@ -160,7 +159,7 @@ namespace Remote.Manager.Forms
             this.gvFileType.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gvFileType.Columns.AddRange(new DataGridViewColumn[] {
             this.TypeID,
-            this.EID,
+            this.TypeName,
             this.ProcName,
             this.HardEncExt,
             this.Note,
@@ -179,14 +178,14 @@ namespace Remote.Manager.Forms
             this.TypeID.HeaderText = "类型ID";
             this.TypeID.Name = "TypeID";
             // 
-            // EID
+            // TypeName
             // 
-            this.EID.DataPropertyName = "TypeName";
+            this.TypeName.DataPropertyName = "TypeName";
             typeNameCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.EID.DefaultCellStyle = typeNameCellStyle;
-            this.EID.HeaderText = "文件类型";
-            this.EID.Name = "EID";
-            this.EID.Width = 83;
+            this.TypeName.DefaultCellStyle = typeNameCellStyle;
+            this.TypeName.HeaderText = "文件类型";
+            this.TypeName.Name = "TypeName";
+            this.TypeName.Width = 83;
             // 
             // ProcName
             // 
