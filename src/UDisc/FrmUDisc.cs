@@ -195,7 +195,7 @@ namespace Remote.UDisc
                         mudp.Forbid = false;
                         listM_UD_P.Add(mudp);
                     }
-                    string msg = HandlerQueryM2S.Instance.Query_Server_ManagerUDsicPermissionAdd(listM_UD_P);
+                    HandlerQueryM2S.Instance.Query_Server_ManagerUDsicPermissionAdd(listM_UD_P);
                     BindUDiscP();
                 }
             }

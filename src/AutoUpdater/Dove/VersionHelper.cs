@@ -18,22 +18,19 @@ namespace Remote.AutoUpdater.Dove
         public static int GetLatestVersion(string serverIP, int serverPort)
         {
             IManagerProVersionService service = (IManagerProVersionService) Activator.GetObject(typeof(IManagerProVersionService), string.Format("tcp://{0}:{1}/ManagerProVersionService", serverIP, serverPort + 2));
-            IProVersionService service2 = service;
-            return service2.GetLatestVersion();
+            return service.GetLatestVersion();
         }
 
         public static bool CanUp(string serverIP, int serverPort, string mac)
         {
             IManagerProVersionService service = (IManagerProVersionService) Activator.GetObject(typeof(IManagerProVersionService), string.Format("tcp://{0}:{1}/ManagerProVersionService", serverIP, serverPort + 2));
-            IProVersionService service2 = service;
-            return service2.CanUp(mac);
+            return service.CanUp(mac);
         }
 
         public static bool CanUp(string serverIP, int serverPort, string uname, int cversion)
         {
             IManagerProVersionService service = (IManagerProVersionService) Activator.GetObject(typeof(IManagerProVersionService), string.Format("tcp://{0}:{1}/ManagerProVersionService", serverIP, serverPort + 2));
-            IProVersionService service2 = service;
-            return service2.CanUp(uname, cversion);
+            return service.CanUp(uname, cversion);
         }
 
         public static bool HasNewVersion(string oausServerIP, int oausServerPort)

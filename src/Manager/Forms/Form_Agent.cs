@@ -99,7 +99,7 @@ namespace Remote.Manager.Forms
                 this.lbAmount.Text = Amount.ToString();
                 this.lbAgentBalanceAfter.Text = Price.ToString();
                 this.lbAgentDiscountAfter.Text = Discount.ToString();
-                this.lbAgentDiscountAfterLabel.Text = Remark.ToString();
+                this.lbAgentDiscountAfterLabel.Text = Remark;
             });
         }
 

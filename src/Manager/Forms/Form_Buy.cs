@@ -29,7 +29,7 @@ namespace Remote.Manager.Forms
         private string VersionName = "";       //选择版本
         private int ChooseVersionID = -1;      //点选版本
         private int ChoosePriceID = -1;        //点选价格
-        private DataTable dsVericePriceAll = null;//版本价格，所有版本数据
+        private DataTable dtVersionPriceAll = null;//版本价格，所有版本数据
 
         /// <summary>
         /// The default minimum purchase, which can be replaced by a server parameter on load.
@@ -106,7 +106,7 @@ namespace Remote.Manager.Forms
                     {
                         // This table holds every edition, including ones not offered for sale. It
                         // is used to rank and price the owned edition.
-                        this.dsVericePriceAll = DSHelper.DeCompress(model.DS).Tables[0];
+                        this.dtVersionPriceAll = DSHelper.DeCompress(model.DS).Tables[0];
                     }
                 }, "");
         }
@@ -317,10 +317,9 @@ namespace Remote.Manager.Forms
                         // table is tried first, then the server.
                         if (CurrentVersionPrice == 0)
                         {
-                            DataTable Dt_Ver = this.dsVericePriceAll;
-                            if (Dt_Ver != null)
+                            if (this.dtVersionPriceAll != null)
                             {
-                                DataRow[] dr = Dt_Ver.Select(string.Format("VersionID='{0}'", ManagerInfo.CurrentManagerInfo.Version));
+                                DataRow[] dr = this.dtVersionPriceAll.Select(string.Format("VersionID='{0}'", ManagerInfo.CurrentManagerInfo.Version));
                                 if (dr.Length != 0)
                                     CurrentVersionPrice = decimal.Parse(dr[0]["Price"].ToString());
                             }
@@ -397,7 +396,7 @@ namespace Remote.Manager.Forms
                     if (form.DialogResult == DialogResult.OK)
                     {
                         var uiEventSource = new Remote.CacheData.Event.UIEventSource();
-                        uiEventSource.RaisChangeHeadAndFootEvent();
+                        uiEventSource.RaiseChangeHeadAndFootEvent();
                         BindVersionPriceList();
                         BindManagerInfo();
                     }
@@ -442,10 +441,9 @@ namespace Remote.Manager.Forms
                     // value.
                     decimal curPrice = decimal.Parse(row["Price"].ToString().Replace("元/台", ""));
                     int curOrderNo = int.Parse(row["OrderNo"].ToString());
-                    var dt = dgvSoftPrice.DataSource as DataTable;
                     // The owned edition's rank comes from its row with the highest ID in the full
                     // price table. Downgrades are refused by comparing OrderNo, not price.
-                    var dr = dsVericePriceAll.Select(string.Format("VersionID='{0}'", ManagerInfo.CurrentManagerInfo.Version), "ID desc");
+                    var dr = dtVersionPriceAll.Select(string.Format("VersionID='{0}'", ManagerInfo.CurrentManagerInfo.Version), "ID desc");
                     if (dr.Length != 0)
                     {
                         int Version_OrderNo = int.Parse(dr[0]["OrderNo"].ToString());

@@ -61,9 +61,9 @@ namespace Remote.Manager.Forms
                     // Index 1 holds the blocked address and an optional index 2 the redirect.
                     // Entries of any other length are skipped.
                     if (o.Length == 2)
-                        this.listBoxurl.Items.Add(string.Format("{0}", o[1].ToString()));
+                        this.listBoxurl.Items.Add(o[1].ToString());
                     else  if (o.Length == 3 && string.IsNullOrEmpty(o[2].ToString()))
-                        this.listBoxurl.Items.Add(string.Format("{0}", o[1].ToString()));
+                        this.listBoxurl.Items.Add(o[1].ToString());
                     else if (o.Length == 3 && !string.IsNullOrEmpty(o[2].ToString()))
                         this.listBoxurl.Items.Add(string.Format("{0}-{1}", o[1].ToString(), o[2].ToString()));
                 }
@@ -179,7 +179,6 @@ namespace Remote.Manager.Forms
             try
             {
                 string urlsend = obj as string;
-                string eids = string.Empty;
                 // EIDs is comma-separated and empty entries are skipped, so "3,5," sends
                 // twice.
                 string[] eidsNol = EIDs.Split(',');
@@ -200,7 +199,7 @@ namespace Remote.Manager.Forms
             catch (Exception ex)
             {
                 LoggerHelper.WriteLog("Method:Execute|Message:" + ex.ToString());
-                this.Invoke(new MethodInvoker(() => this.EXCEPTION(ex.Message.ToString())));
+                this.Invoke(new MethodInvoker(() => this.EXCEPTION(ex.Message)));
             }
         }
 
