@@ -26,7 +26,7 @@ namespace Remote.Manager.Tests
             ManagerInfo.CurrentManagerInfo = null;
             // The log helpers pick local or server mode at first use, from the manager logged in then.
             foreach (var helper in new[] { typeof(ManagerLogHelper), typeof(EmployeeLogHelper), typeof(OperateRecordHelper) })
-                helper.GetField("_" + helper.Name + "Instace", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                helper.GetField("_" + helper.Name + "Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             // A new syscfg.db, as the start creates it.
             File.Delete(DatabasePath);
             Program.CreateDatabase();

@@ -18,7 +18,7 @@ namespace Remote.CacheData.Event
         /// Raise after headers and footers are saved; the args carry no data, so handlers learn
         /// only that a save happened.
         /// </summary>
-        public void RaisChangeHeadAndFootEvent()
+        public void RaiseChangeHeadAndFootEvent()
         {
             ChangeHeadAndFootEventArgs e = new ChangeHeadAndFootEventArgs();
             OnChangeHeadAndFootEvent(e);

@@ -18,7 +18,7 @@ namespace Remote.Comm.Log
     /****** 员工机器登录日志帮助类 ******/
     public class EmployeeLogHelper
     {
-        private static EmployeeLogHelper _EmployeeLogHelperInstace;
+        private static EmployeeLogHelper _EmployeeLogHelperInstance;
         public IEmployeeLogHelper _Helper = null;
 
         /// <summary>
@@ -40,9 +40,9 @@ namespace Remote.Comm.Log
             {
                 // Lazy creation without a lock: two threads arriving first together can each build
                 // a helper, and one is discarded.
-                if (_EmployeeLogHelperInstace == null)
-                    _EmployeeLogHelperInstace = new EmployeeLogHelper();
-                return _EmployeeLogHelperInstace;
+                if (_EmployeeLogHelperInstance == null)
+                    _EmployeeLogHelperInstance = new EmployeeLogHelper();
+                return _EmployeeLogHelperInstance;
             }
         }
 

@@ -18,7 +18,7 @@ namespace Remote.Comm.Log
     //经理登录日志帮助类
     public class ManagerLogHelper
     {
-        private static ManagerLogHelper _ManagerLogHelperInstace;
+        private static ManagerLogHelper _ManagerLogHelperInstance;
         private IManagerLogHelper _Helper = null;
         public ManagerLogHelper()
         {
@@ -41,9 +41,9 @@ namespace Remote.Comm.Log
                     return new ManagerLogHelper();
                 // Lazy creation without a lock, so concurrent first access may build two
                 // instances.
-                if (_ManagerLogHelperInstace == null)
-                    _ManagerLogHelperInstace = new ManagerLogHelper();
-                return _ManagerLogHelperInstace;
+                if (_ManagerLogHelperInstance == null)
+                    _ManagerLogHelperInstance = new ManagerLogHelper();
+                return _ManagerLogHelperInstance;
             }
         }
 

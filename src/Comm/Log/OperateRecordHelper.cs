@@ -18,7 +18,7 @@ namespace Remote.Comm.Log
     //经理对员工操作的日志帮助类
     public class OperateRecordHelper
     {
-        private static OperateRecordHelper _OperateRecordHelperInstace;
+        private static OperateRecordHelper _OperateRecordHelperInstance;
         private IOperateRecordHelper _Helper = null;
 
         public OperateRecordHelper()
@@ -34,9 +34,9 @@ namespace Remote.Comm.Log
             get
             {
                 // Lazy creation without a lock; concurrent first access may build two instances.
-                if (_OperateRecordHelperInstace == null)
-                    _OperateRecordHelperInstace = new OperateRecordHelper();
-                return _OperateRecordHelperInstace;
+                if (_OperateRecordHelperInstance == null)
+                    _OperateRecordHelperInstance = new OperateRecordHelper();
+                return _OperateRecordHelperInstance;
             }
         }
 

@@ -16,7 +16,7 @@ namespace Remote.UserModel.Forms
     {
         private System.Windows.Forms.Timer timer;
         private string MailAddress = "";
-        private string PhoneNumbe = "";
+        private string PhoneNumber = "";
         private string url = "http://192.168.1.186:8080/api";
         private int sendSpan = 60;
         private string CodecryptionStr = "";//服务器端生成的验证码
@@ -26,7 +26,7 @@ namespace Remote.UserModel.Forms
             InitializeComponent();
         }
 
-        public bool isExists(string str)
+        public bool HasLetter(string str)
         {
             return Regex.Matches(str, "[a-zA-Z]").Count > 0;
         }
@@ -62,7 +62,7 @@ namespace Remote.UserModel.Forms
                     errorProvider1.SetError(textconpwd, GetStringResource("String_RegDlg_CtrlPwdIsNull"));
                     return;
                 }
-                if (!isExists(textuser.Text))
+                if (!HasLetter(textuser.Text))
                 {
                     errorProvider1.SetError(textuser, "用户名不能是纯数字!");
                     return;
@@ -244,7 +244,7 @@ namespace Remote.UserModel.Forms
                 timer.Interval = 1000;
                 timer.Tick += new System.EventHandler(Timer_Tick);
                 timer.Start();
-                PhoneNumbe = txtMobile.Text.Trim();
+                PhoneNumber = txtMobile.Text.Trim();
                 Thread threadMobile = new Thread(new ThreadStart(SendCodeToMobile));
                 threadMobile.Start();
             }
@@ -274,7 +274,7 @@ namespace Remote.UserModel.Forms
             {
                 Remote.SMS.Tentcent.Model.SendCodeModel sendModel = new Remote.SMS.Tentcent.Model.SendCodeModel();
                 sendModel.Operate = Remote.SMS.Tentcent.Model.SmsOperate.Regist;
-                sendModel.PhoneNumberSet = ToDBC(PhoneNumbe);
+                sendModel.PhoneNumberSet = ToDBC(PhoneNumber);
                 if (sendModel.PhoneNumberSet.Length == 11)
                 {
                     sendModel.PhoneNumberSet = "+86" + sendModel.PhoneNumberSet;
