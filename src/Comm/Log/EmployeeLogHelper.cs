@@ -219,9 +219,8 @@ namespace Remote.Comm.Log
             // The first call of 10 rows only learns totalCount; the second fetches all rows in one
             // page. If the first call fails, totalCount stays 0 and the second asks for an empty
             // range.
-            DataTable dt = GetListByPage(strWhere, 1, 10, ref totalCount);
-            dt = GetListByPage(strWhere, 1, totalCount, ref totalCount);
-            return dt;
+            GetListByPage(strWhere, 1, 10, ref totalCount);
+            return GetListByPage(strWhere, 1, totalCount, ref totalCount);
         }
     }
 }

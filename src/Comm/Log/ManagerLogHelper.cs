@@ -177,11 +177,10 @@ namespace Remote.Comm.Log
         public DataTable GetList(string strWhere)
         {
             int totalCount = 0;
-            DataTable dt = GetListByPage(strWhere, 1, 10, ref totalCount);
+            GetListByPage(strWhere, 1, 10, ref totalCount);
             // The first call only learns totalCount; the second fetches every row as one page. If
             // the first fails, the count is 0.
-            dt = GetListByPage(strWhere, 1, totalCount, ref totalCount);
-            return dt;
+            return GetListByPage(strWhere, 1, totalCount, ref totalCount);
         }
     }
 }

@@ -422,8 +422,7 @@ namespace Remote.Database.SQLite.Helper
                         // The open is inside the try block so that a failure to open is logged and
                         // returns 0 instead of propagating.
                         conn.Open();
-                        int result = cmd.ExecuteNonQuery();
-                        return result;
+                        return cmd.ExecuteNonQuery();
                     }
                     catch (Exception ex)
                     {
