@@ -243,8 +243,8 @@ namespace Remote.Manager.Forms
                     CalculateFlag = true;
                     // Only plain digits pass, so blanks, signs and decimals are rejected before
                     // Convert.ToInt32 runs.
-                    bool blAgentCount = Regex.IsMatch(this.txtControlCount.Text.Trim(), @"^\d+$");
-                    if (!blAgentCount)
+                    bool blControlCount = Regex.IsMatch(this.txtControlCount.Text.Trim(), @"^\d+$");
+                    if (!blControlCount)
                     {
                         MessageBox.Show("台数只能限制在" + MinBuyCount.ToString() + "-600之间正整数！");
                         this.lbPurchaseAmount.Text = "0";
@@ -279,8 +279,8 @@ namespace Remote.Manager.Forms
                     // gives 2000 - 500 = 1500.
                     decimal ChargeAmount = (controlCount) * VersionPrice;
 
-                    decimal HavchargeAmount = 0;
-                    // With nothing owned, HavchargeAmount stays 0 and the full price is charged.
+                    decimal HaveChargeAmount = 0;
+                    // With nothing owned, HaveChargeAmount stays 0 and the full price is charged.
                     if (haveControlCount > 0)//计算员工已购部分差价
                     {
                         // Without a previous charge record, the owned seats are priced from the
@@ -300,10 +300,10 @@ namespace Remote.Manager.Forms
                         else
                             CurrentVersionPrice = LastManagerCharge.Price;
 
-                        HavchargeAmount = CurrentVersionPrice * haveControlCount;
+                        HaveChargeAmount = CurrentVersionPrice * haveControlCount;
                     }
 
-                    this.lbPurchaseAmount.Text = (ChargeAmount - HavchargeAmount).ToString();
+                    this.lbPurchaseAmount.Text = (ChargeAmount - HaveChargeAmount).ToString();
                 }, "");
         }
 
@@ -325,9 +325,9 @@ namespace Remote.Manager.Forms
                             }
                             if (CurrentVersionPrice == 0)
                             {
-                                bool sucess = false;
-                                decimal price = HandlerQueryM2S.Instance.Query_ManagerGetCurrentVersionPrice(out sucess);
-                                if (sucess)
+                                bool success = false;
+                                decimal price = HandlerQueryM2S.Instance.Query_ManagerGetCurrentVersionPrice(out success);
+                                if (success)
                                     CurrentVersionPrice = price;
                             }
                         }
